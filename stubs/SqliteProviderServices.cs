@@ -15,7 +15,7 @@ namespace CommunicationRig.Stubs
         protected override string GetDbProviderManifestToken(DbConnection connection) => "2008";
 
         protected override DbProviderManifest GetDbProviderManifest(string manifestToken) =>
-            SqlProviderServices.Instance.GetProviderManifest("2008");
+            SqlProviderServices.Instance.GetProviderManifest(manifestToken);
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest manifest, DbCommandTree tree)
         {
