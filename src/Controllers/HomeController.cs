@@ -47,5 +47,11 @@ namespace CommunicationRig.Controllers
             // the form.
             return RedirectToAction("Index");
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) db.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
