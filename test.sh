@@ -1,5 +1,5 @@
 #!/bin/bash
-# Builds the site, starts it on an empty database (the site's own is set aside meanwhile) and checks its jobs.
+# Builds the site and checks its jobs on an empty database, setting the site's own aside.
 cd "$(dirname "$0")"
 dotnet build src || exit 1
 db=src/App_Data/CommunicationRig.db url=http://127.0.0.1:8080/
