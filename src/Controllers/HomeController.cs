@@ -21,9 +21,9 @@ namespace CommunicationRig.Controllers
                 ShowSuccessBanner = false
             };
             // Throws if the setting is missing or not an integer.
-            var success = int.Parse(ConfigurationManager.AppSettings["SuccessThreshold"]);
+            var successThreshold = int.Parse(ConfigurationManager.AppSettings["SuccessThreshold"]);
             // Counts the already loaded list, so this runs no second query.
-            model.ShowSuccessBanner = model.Signals.Count() >= success;
+            model.ShowSuccessBanner = model.Signals.Count() >= successThreshold;
             return View(model);
         }
 
